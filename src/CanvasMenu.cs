@@ -7,6 +7,7 @@ public class CanvasMenu : MonoBehaviour {
 	public PanelYesNo panelYesNo;
 
 	void Start () {
+		CSDL.initKey ();
 		LoadToggleSound ();
 	}
 
