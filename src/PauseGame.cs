@@ -77,8 +77,8 @@ public class PauseGame : MonoBehaviour
 
 	void ResumeGame ()
 	{
-		// Resuming plays the menu track, not the gameplay track stopped on pause.
-		SoundControl.instance.playMusicGameMenu ();
+		// Resuming plays the gameplay track stopped on pause.
+		SoundControl.instance.playMusicGamePlay ();
 		Stt.pauseGame = false;
 		pausegame_parent.SetActive (false);
 		Time.timeScale = 1;

@@ -25,6 +25,9 @@ public class TamChanControl : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
+		if (Input.GetMouseButton (0)) {
+			MoveToPosition (Camera.main.ScreenToWorldPoint (Input.mousePosition));
+		}
 		if (Stt.shoot) {
 			time += Time.deltaTime;
 			// time never resets, so after the first shot at 1 s, shots repeat every 0.2 s: 1.0,
