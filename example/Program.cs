@@ -1,7 +1,6 @@
 // The host's part: it starts the game on the menu and plays the player, one command a line from
 // standard input, running a frame after each and printing a status line.
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;

@@ -84,7 +84,6 @@ namespace UnityEngine
 
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 
 		public T GetComponent<T>() where T : Component
 		{
@@ -246,7 +245,7 @@ namespace UnityEngine
 			set { localPosition = parent == null ? value : value - parent.position; }
 		}
 
-		public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
+		public Quaternion rotation { get { return localRotation; } }
 
 		public void SetParent(Transform p)
 		{

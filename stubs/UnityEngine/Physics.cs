@@ -6,12 +6,11 @@ namespace UnityEngine
 	{
 		public Vector2 velocity;
 		public float gravityScale = 1;
-		public float mass = 1;
 
-		// ForceMode2D.Force over one physics step.
+		// ForceMode2D.Force over one physics step, on a body of mass 1.
 		public void AddForce(Vector2 force)
 		{
-			velocity += force * (Engine.frameTime / mass);
+			velocity += force * Engine.frameTime;
 		}
 
 		internal void Step(float dt)
@@ -45,7 +44,7 @@ namespace UnityEngine
 
 	public static class Physics2D
 	{
-		public static Vector2 gravity = new Vector2(0, -9.81f);
+		internal static readonly Vector2 gravity = new Vector2(0, -9.81f);
 
 		// Only a zero-length ray is cast: the active collider at the point, the nearest centre
 		// first and, between equals, the one made last.
