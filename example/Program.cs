@@ -75,12 +75,8 @@ public static class Host
 	// Each gets OnCollisionEnter2D with the other; as in Unity, an object without it is no error.
 	static void Touch(GameObject a, GameObject b)
 	{
-		foreach (MonoBehaviour m in a.components.OfType<MonoBehaviour>().ToArray()) {
-			m.Call("OnCollisionEnter2D", new Collision2D { gameObject = b });
-		}
-		foreach (MonoBehaviour m in b.components.OfType<MonoBehaviour>().ToArray()) {
-			m.Call("OnCollisionEnter2D", new Collision2D { gameObject = a });
-		}
+		a.Receive("OnCollisionEnter2D", new Collision2D { gameObject = b });
+		b.Receive("OnCollisionEnter2D", new Collision2D { gameObject = a });
 	}
 
 	static string Path(Transform t)

@@ -199,8 +199,16 @@ namespace UnityEngine
 			return null;
 		}
 
-		// Calls the method on every behaviour of this object that has it, private ones included.
 		public void SendMessage(string methodName, params object[] args)
+		{
+			if (!Receive(methodName, args)) {
+				Console.Error.WriteLine("SendMessage " + methodName + " has no receiver!");
+			}
+		}
+
+		// Calls the method on every behaviour of this object that has it, private ones included;
+		// false when none has.
+		internal bool Receive(string methodName, params object[] args)
 		{
 			bool received = false;
 			foreach (Component c in components.ToArray()) {
@@ -208,9 +216,7 @@ namespace UnityEngine
 					received |= b.Call(methodName, args);
 				}
 			}
-			if (!received) {
-				Console.Error.WriteLine("SendMessage " + methodName + " has no receiver!");
-			}
+			return received;
 		}
 
 		public static GameObject Find(string name)
