@@ -150,8 +150,8 @@ public class GeneralScript : MonoBehaviour
 	}
 
 	void StopShoot(){
-		// Shooting lasts 15 seconds; each new pickup schedules another stop, so an earlier timer
-		// can end a later one early.
+		// Shooting lasts 15 seconds from the latest pickup; its stop replaces any earlier one.
+		CancelInvoke ("invokestopshoot");
 		Invoke ("invokestopshoot",15);
 	}
 

@@ -25,11 +25,10 @@ public class Shoot : MonoBehaviour {
 		initGameObject ();
 		// The shot must carry a Rigidbody2D; without one, the AddForce call below throws.
 		mRigibody = GetComponent<Rigidbody2D> ();
-		// The force is applied once, with the default ForceMode2D.Force. The resulting speed
-		// therefore depends on the body's mass and the fixed timestep. For example, with mass 1
-		// and a 0.02 s step, one step adds 0.1 units/s upward. After that the body keeps moving
-		// only as its drag and gravity settings allow.
-		mRigibody.AddForce (new Vector2 (0, 5f));
+		// The push is applied once, as an impulse, so the speed depends on the body's mass but not
+		// on the timestep: with mass 1 the shot leaves at 5 units/s upward. After that the body
+		// keeps moving only as its drag and gravity settings allow.
+		mRigibody.AddForce (new Vector2 (0, 5f), ForceMode2D.Impulse);
 	}
 
 	/// <summary>

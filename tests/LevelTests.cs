@@ -173,6 +173,8 @@ public class ItemTests : Play
 		Assert.Equal(new[] { -0.2f, 0.8f }, Bullets().ConvertAll(b => b.transform.position.x));
 		Run("wait 0.2");
 		Assert.Equal(4, Bullets().Count);
+		// The first pair has flown up 1.5 units, at 5 units a second.
+		Assert.Equal(-2.5f, Bullets()[0].transform.position.y, 1);
 		Run("wait 14");
 		Assert.False(Stt.shoot);
 		// Pairs at 1.0, 1.2 ... 15.0 seconds, then none.

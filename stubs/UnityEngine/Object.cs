@@ -109,6 +109,11 @@ namespace UnityEngine
 			Engine.timers.Add(new Engine.Timer { target = this, method = methodName, left = time });
 		}
 
+		public void CancelInvoke(string methodName)
+		{
+			Engine.timers.RemoveAll(t => t.target == this && t.method == methodName);
+		}
+
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
 			Engine.timers.Add(new Engine.Timer { target = this, method = methodName, left = time, repeat = repeatRate });

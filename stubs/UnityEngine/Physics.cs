@@ -2,15 +2,17 @@
 // boxes for Raycast, and collisions are not computed (the host reports them). Unity is not rebuilt.
 namespace UnityEngine
 {
+	public enum ForceMode2D { Force, Impulse }
+
 	public class Rigidbody2D : Component
 	{
 		public Vector2 velocity;
 		public float gravityScale = 1;
 
-		// ForceMode2D.Force over one physics step, on a body of mass 1.
-		public void AddForce(Vector2 force)
+		// On a body of mass 1: Force acts over one physics step, Impulse at once.
+		public void AddForce(Vector2 force, ForceMode2D mode = ForceMode2D.Force)
 		{
-			velocity += force * Engine.frameTime;
+			velocity += mode == ForceMode2D.Impulse ? force : force * Engine.frameTime;
 		}
 
 		internal void Step(float dt)
