@@ -44,7 +44,7 @@ public class GoGame : MonoBehaviour
 				}
 
 				if (hit.collider.gameObject.tag == "btnlose") {
-					Application.LoadLevel ("SelectMapGame");
+					Application.LoadLevel (Constraints.SCENE_LEVEL);
 				}
 				if (hit.collider.gameObject.tag == "btnWin") {
 					ClickWin (hit.collider.gameObject);
@@ -94,6 +94,6 @@ public class GoGame : MonoBehaviour
 		// Stars are 1 to 3: one for winning, one for reaching the target, one for keeping all
 		// three lives. This overwrites any earlier result, even a higher one.
 		CSDL.setIPlayPref(CSDL.keymap+levelgame,score);
-		Application.LoadLevel("SelectMapGame");
+		Application.LoadLevel(Constraints.SCENE_LEVEL);
 	}
 }

@@ -45,7 +45,7 @@ public class PauseGame : MonoBehaviour
 				}
 
 				if (hit.collider.gameObject.name == "btnyes") {
-					Application.LoadLevel("SelectMapGame");
+					Application.LoadLevel(Constraints.SCENE_LEVEL);
 				}
 				if (hit.collider.gameObject.name == "btnno") {
 					// Answering no goes back to the pause menu rather than resuming.
