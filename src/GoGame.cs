@@ -53,17 +53,17 @@ public class GoGame : MonoBehaviour
 		}
 	}
 
-	void ClickGo (GameObject recipient)
+	void ClickGo (GameObject button)
 	{
 		btnpause.SetActive (true);
-		recipient.transform.position = Vector3.zero;
-		recipient.SetActive (false);
+		button.transform.position = Vector3.zero;
+		button.SetActive (false);
 
 		generalScripts.SendMessage ("Run");
 
 	}
 
-	void ClickWin (GameObject recipient)
+	void ClickWin (GameObject button)
 	{
 		// Scene name must be "maplevel" followed by a number, e.g. "maplevel4" gives 4; any other
 		// name throws here.
@@ -75,7 +75,7 @@ public class GoGame : MonoBehaviour
 		{
 			CSDL.setIPlayPref(CSDL.keyMaxLevel,levelgame+1);
 		}
-		int score=1;
+		int star=1;
 		// Score target grows 500 per level and caps at 3000, e.g. level 4 needs 2000, level 6 and
 		// above need 3000.
 		int socoMax=500*levelgame;
@@ -85,15 +85,15 @@ public class GoGame : MonoBehaviour
 		}
 		if(Stt.score >= socoMax)
 		{
-			score++;
+			star++;
 		}
 		if(Stt.life >=3)
 		{
-			score++;
+			star++;
 		}
 		// Stars are 1 to 3: one for winning, one for reaching the target, one for keeping all
 		// three lives. This overwrites any earlier result, even a higher one.
-		CSDL.setIPlayPref(CSDL.keymap+levelgame,score);
+		CSDL.setIPlayPref(CSDL.keymap+levelgame,star);
 		Application.LoadLevel(Constraints.SCENE_LEVEL);
 	}
 }
