@@ -51,14 +51,12 @@ public class CSDL : MonoBehaviour {
 
 	public static string getSPlayPref(string key)
 	{
-		string value=PlayerPrefs.GetString(key);
-		return value;
+		return PlayerPrefs.GetString(key);
 	}
 
 	public static int getIPlayPref(string key)
 	{
 		// Returns 0 for a key that was never set.
-		int value=PlayerPrefs.GetInt(key);
-		return value;
+		return PlayerPrefs.GetInt(key);
 	}
 }

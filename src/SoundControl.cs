@@ -33,11 +33,9 @@ public class SoundControl : MonoBehaviour {
 		// Sized by clip count; numberMaxMusicBackground must not exceed lstClip.Length.
 		lstSound = new AudioSource[lstClip.Length];
 		for (int i = 0; i < numberMaxMusicBackground; i++) {
-			lstSound[i] = new AudioSource();
 			lstSound[i] = AddAudio(true, lstClip[i]);
 		}
 		for (int i = numberMaxMusicBackground; i < lstClip.Length; i++) {
-			lstSound[i] = new AudioSource();
 			lstSound[i] = AddAudio(false, lstClip[i]);
 		}
 	}
